@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Windows.Controls;
 using System.Windows.Media;
 using Xunit;
@@ -43,6 +45,15 @@ namespace ChangeColorForms.Tests
             Assert.Equal("绿色:8", this.Find<Label>("label2").Content);
             Assert.Equal("透明度:127", this.Find<Label>("label4").Content);
             this.AssertPage(Color.FromArgb(127, 255, 8, 0), "#ff0800");
+        }
+
+        [Fact]
+        public void UnhandledExceptionIsReportedToThePage()
+        {
+            StringWriter page = new StringWriter();
+            Console.SetOut(page);
+            Assert.True(this.app.RaiseUnhandledException(new Exception("say \"hi\"\r\nnow")));
+            Assert.StartsWith("throw new Error(\"Unhandled Error in Silverlight Application say 'hi'\\nnow", page.ToString());
         }
     }
 }
